@@ -30,17 +30,26 @@ namespace Plugin.Extension.Tests
     [InlineData(LogEventLevel.Verbose, "WARN m")]
     [InlineData(LogEventLevel.Debug, "WARN m")]
     [InlineData(LogEventLevel.Warning, "WARN m")]
-    [InlineData(LogEventLevel.Fatal, "WARN m")]
+    [InlineData(LogEventLevel.Fatal, "ERROR m")]
     public void RoutesEachLevel(LogEventLevel level, string expected)
     {
       Assert.Equal(expected, HostLog(log => log.Write(level, "m")));
     }
 
-    [Fact]
-    public void ErrorKeepsItsException()
+    [Theory]
+    [InlineData(LogEventLevel.Error)]
+    [InlineData(LogEventLevel.Fatal)]
+    public void ErrorKeepsItsException(LogEventLevel level)
     {
       var exception = new InvalidOperationException("boom");
-      Assert.Equal("ERROR m " + exception, HostLog(log => log.Error(exception, "m")));
+      Assert.Equal("ERROR m " + exception, HostLog(log => log.Write(level, exception, "m")));
+    }
+
+    [Fact]
+    public void WarningKeepsItsException()
+    {
+      var exception = new InvalidOperationException("boom");
+      Assert.Equal("WARN m" + Environment.NewLine + exception, HostLog(log => log.Warning(exception, "m")));
     }
   }
 }

@@ -20,19 +20,20 @@ namespace Plugin.Extension.LogEventSinks
       // passed on.
       string message = logEvent.RenderMessage(_formatProvider);
 
-      // An Error event keeps its exception only when one is attached. Information goes to Info,
-      // and every other level, including Debug, Verbose and Fatal, goes to Warn.
-      if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+      // An Error or Fatal event keeps its exception only when one is attached. Information goes to
+      // Info, and every other level, Debug, Verbose and Warning, goes to Warn with its exception, if
+      // any, after the message.
+      if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
         PluginContext.Log.Error(message, logEvent.Exception);
 
-      else if (logEvent.Level == LogEventLevel.Error)
+      else if (logEvent.Level >= LogEventLevel.Error)
         PluginContext.Log.Error(message);
 
       else if (logEvent.Level == LogEventLevel.Information)
         PluginContext.Log.Info(message);
 
       else
-        PluginContext.Log.Warn(message);
+        PluginContext.Log.Warn(logEvent.Exception == null ? message : message + Environment.NewLine + logEvent.Exception);
     }
   }
 }
